@@ -59,7 +59,7 @@ namespace EamonDeluxe5Editor {
             var header = File.ReadAllText(Path.Combine(_path, "NAME.DAT"));
             // Splitting on both CR and LF with empty entries removed means blank lines are
             // dropped, so line indexes count only non-empty lines.
-            var lines = header.Split(Environment.NewLine.ToCharArray(), StringSplitOptions.RemoveEmptyEntries);
+            var lines = header.Split(new[] {'\r', '\n'}, StringSplitOptions.RemoveEmptyEntries);
 
             var formatSplit = lines[0].Split(new[] {' '}, StringSplitOptions.RemoveEmptyEntries);
             _mainHeader.NumRooms = short.Parse(formatSplit[0].Trim());

@@ -262,6 +262,12 @@ namespace EamonDeluxe5Editor
          SaveAdventure();
       }
 
+      private void exitToolStripMenuItem_Click(object sender, EventArgs e)
+      {
+         // FormClosing asks first when there are unsaved changes.
+         Close();
+      }
+
       private void newRoomToolStripMenuItem_Click(object sender, EventArgs e)
       {
          if (!SaveChanges()) return;

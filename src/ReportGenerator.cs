@@ -247,7 +247,7 @@ namespace EamonDeluxe5Editor
 				tempHtml = tempHtml.Replace("@NUMBER@", artifact.Number.ToString());
 				tempHtml = tempHtml.Replace("@NAME@", artifact.Name);
 				tempHtml = tempHtml.Replace("@DESC@", artifact.Description);
-				tempHtml = tempHtml.Replace("@LOCATION@", Artifact.GetLocationDescription((short)artifact.Number, adventure));
+				tempHtml = tempHtml.Replace("@LOCATION@", Artifact.GetLocationDescription(artifact.Location, adventure));
 
 				sbme.Append(tempHtml);
 			}

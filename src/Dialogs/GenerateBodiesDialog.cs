@@ -81,9 +81,9 @@ namespace EamonDeluxe5Editor.Dialogs
                 var m = (Monster)lvi.Tag;
 
                 var a = new Artifact();
-                // Each body takes NumArtifacts + 1, so numbers stay distinct only if NumArtifacts
-                // grows with every Add below.
-                a.Number = _adventure.NumArtifacts + 1;
+                // Numbers follow on from the list count, which grows with every Add below, so each
+                // body gets its own number.
+                a.Number = _adventure.Artifacts.Count + 1;
                 a.Name = "dead " + m.Name;
                 a.Description = "TODO: Describe death effect here";
                 a.Type = ArtifactType.DeadBody;

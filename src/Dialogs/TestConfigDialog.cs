@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 
 using EamonDeluxe5Editor.Types;
-using EamonDeluxe5Editor.Utilities;
 
 namespace EamonDeluxe5Editor.Dialogs
 {

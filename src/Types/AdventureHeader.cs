@@ -36,5 +36,10 @@ namespace EamonDeluxe5Editor.Types
 			this.EffectOffset = 1;
 			this.MonsterOffset = 1;
 		}
+
+		public override EamonObject Clone()
+		{
+			return (AdventureHeader)this.MemberwiseClone();
+		}
 	}
 }
