@@ -131,7 +131,16 @@ namespace EamonDeluxe5Editor
 
          // Read the selected adventure and set the path
 
-         Adventure = fileReader.ReadAdventure(header);
+         try
+         {
+            Adventure = fileReader.ReadAdventure(header);
+         }
+         catch (Exception x)
+         {
+            MessageBox.Show(this, "ERROR During Load:\n" + x.Message,
+                 this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            return false;
+         }
          _path = path;
          DirtyFlag = false;
 

@@ -184,8 +184,12 @@ namespace EamonDeluxe5Editor
 
 			try {
 				// The file URL goes to the shell, which opens it in the default handler for that
-				// scheme.
-				Process.Start("file://" + tempFile);
+				// scheme. Mono's shell does not hand files on to the desktop, so on Unix the page
+				// goes to xdg-open, which opens it in the default browser.
+				if (Environment.OSVersion.Platform == PlatformID.Unix)
+					Process.Start("xdg-open", "\"" + tempFile + "\"");
+				else
+					Process.Start("file://" + tempFile);
 			}
 			catch (Exception ex) {
 
