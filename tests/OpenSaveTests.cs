@@ -58,6 +58,7 @@ namespace EamonDeluxe5Editor.Tests
                 Ui.Find<TextBox>(form, "txtEast").Text = "0";
                 form.TreeUIManager.SelectNode("MONSTER2");
                 Ui.Find<TextBox>(form, "txtMonsterLocation").Text = "3";
+                Ui.Menu(form, "newEffectToolStripMenuItem");
                 Ui.Menu(form, "saveToolStripMenuItem");
 
                 Assert.False(form.DirtyFlag);
@@ -67,7 +68,7 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal("Wet cave", adv.GetRoom(2).Name);
                 Assert.Equal(0, adv.GetRoom(2).Data[2]);
                 Assert.Equal(3, adv.GetMonster(2).Location);
-                Assert.Equal("A voice whispers.", adv.GetEffect(2).Description);
+                Assert.Equal(new[] { "The wind howls.", "A voice whispers.", "TODO" }, adv.Effects.Select(e => e.Description));
                 Assert.Equal(new short[] { 5, 4, 50, 2, 0, 1, 0, 10 }, adv.GetArtifact(3).Data);
             }
             finally { Ui.Quit(form); }

@@ -164,8 +164,18 @@ namespace EamonDeluxe5Editor.Tests
             try
             {
                 Ui.Menu(form, "newArtifactToolStripMenuItem");
-                Ui.OnNextForm(f => Ui.Press(f, "OK"));
+                var messages = new List<string>();
+                Ui.OnNextForm(f =>
+                {
+                    var monsters = Ui.Find<ListView>(f, "lvMonsters").Items.Cast<ListViewItem>().ToList();
+                    monsters.ForEach(i => i.Checked = false);
+                    Ui.Answer(messages);
+                    Ui.Press(f, "OK");
+                    monsters.ForEach(i => i.Checked = true);
+                    Ui.Press(f, "OK");
+                });
                 Ui.Menu(form, "generateDeadBodiesToolStripMenuItem");
+                Assert.Equal("You must select at least one Monster!", messages.Single());
                 var bodies = form.Adventure.Artifacts.Where(a => a.Type == ArtifactType.DeadBody).ToList();
                 Assert.Equal(new[] { "dead orc", "dead rat" }, bodies.Select(b => b.Name));
                 Assert.Equal(new[] { 5, 6 }, bodies.Select(b => b.Number));
