@@ -56,6 +56,7 @@ namespace EamonDeluxe5Editor.Tests
                 form.TreeUIManager.SelectNode("ROOM2");
                 Ui.Find<TextBox>(form, "txtRoomName").Text = "Wet cave";
                 Ui.Find<TextBox>(form, "txtEast").Text = "0";
+                Ui.Find<TextBox>(form, "txtLight").Text = "1";
                 form.TreeUIManager.SelectNode("MONSTER2");
                 Ui.Find<TextBox>(form, "txtMonsterLocation").Text = "3";
                 Ui.Menu(form, "newEffectToolStripMenuItem");
@@ -66,7 +67,7 @@ namespace EamonDeluxe5Editor.Tests
                 var reader = new DataFileReader(dir);
                 var adv = reader.ReadAdventure(reader.ReadMainHeader());
                 Assert.Equal("Wet cave", adv.GetRoom(2).Name);
-                Assert.Equal(0, adv.GetRoom(2).Data[2]);
+                Assert.Equal(new short[] { 0, 1, 0, 0, 0, 0, 0, 0, 0, 0, 1 }, adv.GetRoom(2).Data);
                 Assert.Equal(3, adv.GetMonster(2).Location);
                 Assert.Equal(new[] { "The wind howls.", "A voice whispers.", "TODO" }, adv.Effects.Select(e => e.Description));
                 Assert.Equal(new short[] { 5, 4, 50, 2, 0, 1, 0, 10 }, adv.GetArtifact(3).Data);
