@@ -14,8 +14,6 @@ namespace EamonDeluxe5Editor.Tests
     {
         static string Text(Form form, string name) => Ui.Find<Control>(form, name).Text;
 
-        static void Set(Form form, string name, string text) => Ui.Find<Control>(form, name).Text = text;
-
         [Fact]
         public void MultiAdventureDatabaseOpensTheChosenAdventureAndRefusesSave()
         {
@@ -74,15 +72,15 @@ namespace EamonDeluxe5Editor.Tests
                 Ui.Call(Ui.Find<TextBox>(form, "txtLight"), "OnGotFocus", EventArgs.Empty);
                 Assert.Equal("Light level for the Room: 0 = Dark, 1 = Lit.", Text(form, "txtRoomHelp"));
 
-                Set(form, "txtNorth", "north");
+                Ui.Set(form, "txtNorth", "north");
                 Assert.Equal(Color.LightCoral, Ui.Find<TextBox>(form, "txtNorth").BackColor);
                 form.TreeUIManager.SelectNode("ROOM2");
                 Assert.Equal("ROOM1", tree.SelectedNode.Name);
                 Assert.False(form.DirtyFlag);
 
-                Set(form, "txtNorth", "3");
-                Set(form, "txtRoomName", "Cave mouth");
-                Set(form, "txtRoomDescription", "Wind.");
+                Ui.Set(form, "txtNorth", "3");
+                Ui.Set(form, "txtRoomName", "Cave mouth");
+                Ui.Set(form, "txtRoomDescription", "Wind.");
                 Assert.Equal("5", Text(form, "txtRoomDescCharCount"));
                 form.TreeUIManager.SelectNode("ARTIFACT3");
                 Assert.Equal("ARTIFACT3", tree.SelectedNode.Name);
@@ -101,10 +99,10 @@ namespace EamonDeluxe5Editor.Tests
                 form.TreeUIManager.SelectNode("MONSTER2");
                 Assert.Equal(ArtifactType.DoorGate, form.Adventure.GetArtifact(3).Type);
                 Assert.Equal("3", Text(form, "txtHardiness"));
-                Set(form, "txtMonsterName", " ");
+                Ui.Set(form, "txtMonsterName", " ");
                 form.TreeUIManager.SelectNode("EFFECT1");
                 Assert.Equal("MONSTER2", tree.SelectedNode.Name);
-                Set(form, "txtMonsterName", "giant rat");
+                Ui.Set(form, "txtMonsterName", "giant rat");
                 form.TreeUIManager.SelectNode("EFFECT1");
                 Assert.Equal("2 - giant rat", tree.Nodes.Find("MONSTER2", true)[0].Text);
                 Assert.Equal("The wind howls.", Text(form, "txtEffectDescription"));
@@ -186,7 +184,7 @@ namespace EamonDeluxe5Editor.Tests
             {
                 var before = File.ReadAllBytes(Path.Combine(dir, "ROOMS.DAT"));
                 form.TreeUIManager.SelectNode("ROOM1");
-                Set(form, "txtLight", "");
+                Ui.Set(form, "txtLight", "");
                 var messages = new List<string>();
                 Ui.Answer(messages);
                 Ui.Menu(form, "saveToolStripMenuItem");

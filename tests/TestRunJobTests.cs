@@ -12,8 +12,6 @@ namespace EamonDeluxe5Editor.Tests
 {
     public class TestRunJobTests
     {
-        static void Set(Form form, string name, string text) => Ui.Find<Control>(form, name).Text = text;
-
         [Fact]
         public void ConfigurationRefusesBadValuesAndSavesToTheWorkingFolder()
         {
@@ -26,17 +24,17 @@ namespace EamonDeluxe5Editor.Tests
                 Ui.OnNextForm(f =>
                 {
                     shownName = Ui.Find<TextBox>(f, "txtPlayerName").Text;
-                    Set(f, "txtPlayerName", "Hero");
-                    Set(f, "txtGold", "lots");
+                    Ui.Set(f, "txtPlayerName", "Hero");
+                    Ui.Set(f, "txtGold", "lots");
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Set(f, "txtGold", "300");
-                    Set(f, "txtPathToVirtC", Path.Combine(virtC, "missing"));
+                    Ui.Set(f, "txtGold", "300");
+                    Ui.Set(f, "txtPathToVirtC", Path.Combine(virtC, "missing"));
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Set(f, "txtPathToVirtC", virtC);
-                    Set(f, "txtPathToDosBoxExe", "/bin/sh");
-                    Set(f, "txtProgToRun", "RUN.BAT");
+                    Ui.Set(f, "txtPathToVirtC", virtC);
+                    Ui.Set(f, "txtPathToDosBoxExe", "/bin/sh");
+                    Ui.Set(f, "txtProgToRun", "RUN.BAT");
                     Ui.Find<ComboBox>(f, "cboWeaponType2").SelectedIndex = 2;
                     Ui.Press(f, "OK");
                 });
@@ -114,9 +112,9 @@ namespace EamonDeluxe5Editor.Tests
 
                 Ui.OnNextForm(f =>
                 {
-                    Set(f, "txtPathToVirtC", virtC);
-                    Set(f, "txtPathToDosBoxExe", "/usr/bin/dosbox");
-                    Set(f, "txtProgToRun", "RUN.BAT");
+                    Ui.Set(f, "txtPathToVirtC", virtC);
+                    Ui.Set(f, "txtPathToDosBoxExe", "/usr/bin/dosbox");
+                    Ui.Set(f, "txtProgToRun", "RUN.BAT");
                     Ui.Press(f, "OK");
                 });
                 Ui.Menu(form, "configurationToolStripMenuItem");

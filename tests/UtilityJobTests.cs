@@ -12,8 +12,6 @@ namespace EamonDeluxe5Editor.Tests
 {
     public class UtilityJobTests
     {
-        static void Set(Form form, string name, string text) => Ui.Find<Control>(form, name).Text = text;
-
         /// <summary>
         /// Puts an xdg-open first on the PATH that copies the page it is handed to a file, and
         /// returns that file's path.
@@ -62,7 +60,7 @@ namespace EamonDeluxe5Editor.Tests
                 {
                     Ui.Answer(messages);
                     Ui.Press(f, "Search");
-                    Set(f, "txtCriteria", " O ");
+                    Ui.Set(f, "txtCriteria", " O ");
                     Ui.Press(f, "Search");
                     var results = Ui.Find<ListView>(f, "lvResults");
                     rows.AddRange(results.Items.Cast<ListViewItem>().Select(i => i.Text + ":" + i.SubItems[1].Text));
@@ -127,20 +125,20 @@ namespace EamonDeluxe5Editor.Tests
                 var messages = new List<string>();
                 Ui.OnNextForm(f =>
                 {
-                    Set(f, "txtRoomA", "2");
-                    Set(f, "txtRoomB", "9");
-                    Set(f, "txtDoorName", "oak door");
-                    Set(f, "txtDoorDesc", "A heavy door.");
+                    Ui.Set(f, "txtRoomA", "2");
+                    Ui.Set(f, "txtRoomB", "9");
+                    Ui.Set(f, "txtDoorName", "oak door");
+                    Ui.Set(f, "txtDoorDesc", "A heavy door.");
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Set(f, "txtRoomB", "3");
+                    Ui.Set(f, "txtRoomB", "3");
                     Ui.Find<ComboBox>(f, "cboDirection").SelectedIndex = 2;
-                    Set(f, "txtKeyName", "brass key");
-                    Set(f, "txtKeyDesc", "A small key.");
-                    Set(f, "txtKeyLocation", "x");
+                    Ui.Set(f, "txtKeyName", "brass key");
+                    Ui.Set(f, "txtKeyDesc", "A small key.");
+                    Ui.Set(f, "txtKeyLocation", "x");
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Set(f, "txtKeyLocation", "1");
+                    Ui.Set(f, "txtKeyLocation", "1");
                     Ui.Press(f, "OK");
                 });
                 Ui.Menu(form, "generateDoorsGatesToolStripMenuItem");
@@ -199,11 +197,11 @@ namespace EamonDeluxe5Editor.Tests
                 var messages = new List<string>();
                 Ui.OnNextForm(f =>
                 {
-                    Set(f, "txtRoomNumbers", "2, 5");
-                    Set(f, "txtTitleTempl", "The %ADJ %NOUN");
+                    Ui.Set(f, "txtRoomNumbers", "2, 5");
+                    Ui.Set(f, "txtTitleTempl", "The %ADJ %NOUN");
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Set(f, "txtMacros", "%ADJ=damp" + Environment.NewLine + "%NOUN=grotto, grotto");
+                    Ui.Set(f, "txtMacros", "%ADJ=damp" + Environment.NewLine + "%NOUN=grotto, grotto");
                     Ui.Press(f, "OK");
                 });
                 Ui.Menu(form, "roomTitleGeneratorToolStripMenuItem");

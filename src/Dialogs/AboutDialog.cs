@@ -86,8 +86,6 @@ namespace EamonDeluxe5Editor.Dialogs
 			// 
 			// AboutDialog
 			// 
-			this.AcceptButton = this.btnOK;
-			this.CancelButton = this.btnOK;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(354, 111);

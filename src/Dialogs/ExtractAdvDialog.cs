@@ -99,7 +99,6 @@ namespace EamonDeluxe5Editor.Dialogs
 			this.lstAdventures.Name = "lstAdventures";
 			this.lstAdventures.Size = new System.Drawing.Size(330, 186);
 			this.lstAdventures.TabIndex = 1;
-			this.lstAdventures.DoubleClick += new System.EventHandler(this.btnOK_Click);
 			// 
 			// btnOK
 			// 
@@ -131,8 +130,6 @@ namespace EamonDeluxe5Editor.Dialogs
 			// 
 			// ExtractAdvDialog
 			// 
-			this.AcceptButton = this.btnOK;
-			this.CancelButton = this.btnCancel;
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(354, 261);
