@@ -474,11 +474,12 @@ namespace EamonDeluxe5Editor
          var newName = Interaction.InputBox("Enter new adventure name:",
                                                         "Adventure Name",
                                                         Adventure.Name);
+         newName = newName.Trim();
+         // An empty result means the input box was cancelled or left blank, or held only spaces,
+         // so the name is kept.
          if (String.IsNullOrEmpty(newName)) return;
 
-         // An empty result means the input box was cancelled or left blank, so the name is kept.
-         // Whitespace-only input still passes that check and becomes an empty name after Trim.
-         Adventure.Name = newName.Trim();
+         Adventure.Name = newName;
          toolStripStatusLblAdvName.Text = Adventure.Name;
          DirtyFlag = true;
       }
@@ -519,6 +520,8 @@ namespace EamonDeluxe5Editor
                              "so long as the maximum room name length isn't exceeded.\n\nProceed?",
                              this.Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) != DialogResult.Yes)
             return;
+
+         var item = TreeUIManager.GetSelectedItem();
          
          foreach (var room in Adventure.Rooms)
          {
@@ -532,6 +535,10 @@ namespace EamonDeluxe5Editor
             }
             TreeUIManager.RefreshItem(room);
          }
+         // The open panel still holds the old names: rebuilding closes it, and selecting reopens
+         // it afresh.
+         TreeUIManager.PopulateTree();
+         TreeUIManager.SelectItem(item);
          DirtyFlag = true;
       }
 
@@ -544,11 +551,14 @@ namespace EamonDeluxe5Editor
          if (dlg.ShowDialog(this) != DialogResult.OK) return;
 
          // Only the tree is updated here; adding the new items to the adventure is left to the
-         // dialog.
+         // dialog. The rebuilt tree drops the open panel, whose room may have a new exit.
+         var selected = TreeUIManager.GetSelectedItem();
          foreach (var item in dlg.GetNewItems())
          {
             TreeUIManager.AddItem(item);
          }
+         TreeUIManager.PopulateTree();
+         TreeUIManager.SelectItem(selected);
          DirtyFlag = true;
       }
 
@@ -658,8 +668,11 @@ namespace EamonDeluxe5Editor
          if (dlg.ShowDialog(this) == DialogResult.OK)
          {
             // The generator can rename many rooms at once, so the whole tree is rebuilt instead of
-            // refreshing single nodes. DirtyFlag is not set here.
+            // refreshing single nodes, and the selected item is opened afresh.
+            var item = TreeUIManager.GetSelectedItem();
             TreeUIManager.PopulateTree();
+            TreeUIManager.SelectItem(item);
+            DirtyFlag = true;
          }
       }
 

@@ -76,7 +76,6 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal(Color.LightCoral, Ui.Find<TextBox>(form, "txtNorth").BackColor);
                 form.TreeUIManager.SelectNode("ROOM2");
                 Assert.Equal("ROOM1", tree.SelectedNode.Name);
-                Assert.False(form.DirtyFlag);
 
                 Ui.Set(form, "txtNorth", "3");
                 Ui.Set(form, "txtRoomName", "Cave mouth");
@@ -196,19 +195,34 @@ namespace EamonDeluxe5Editor.Tests
         }
 
         [Fact]
-        public void ExitClosesAndAsksFirstAboutUnsavedChanges()
+        public void ExitAsksAboutTypedEditsButNotAfterASave()
         {
             var form = Ui.Open(Data.Sample());
-            form.DirtyFlag = true;
-            var messages = new List<string>();
-            Ui.Answer(messages, "No");
-            Ui.Menu(form, "exitToolStripMenuItem");
-            Assert.StartsWith("You have unsaved changes!", messages.Single());
-            Assert.True(form.Visible);
+            try
+            {
+                form.TreeUIManager.SelectNode("ROOM1");
+                Ui.Set(form, "txtRoomName", "Cave mouth");
+                Assert.True(form.DirtyFlag);
+                var messages = new List<string>();
+                Ui.Answer(messages, "No");
+                Ui.Menu(form, "exitToolStripMenuItem");
+                Assert.StartsWith("You have unsaved changes!", messages.Single());
+                Assert.True(form.Visible);
+                Assert.Equal("Cave mouth", Text(form, "txtRoomName"));
 
-            form.DirtyFlag = false;
-            Ui.Menu(form, "exitToolStripMenuItem");
-            Assert.True(form.IsDisposed || !form.Visible);
+                form.TreeUIManager.SelectNode("ROOM2");
+                Ui.Menu(form, "saveToolStripMenuItem");
+                form.TreeUIManager.SelectNode("ROOM3");
+                form.TreeUIManager.SelectNode("ARTIFACT1");
+                Assert.False(form.DirtyFlag);
+                Ui.Find<ComboBox>(form, "cboType").SelectedIndex = 3;
+                Assert.True(form.DirtyFlag);
+                Ui.Answer(messages, "Yes");
+                Ui.Menu(form, "exitToolStripMenuItem");
+                Assert.Equal(2, messages.Count);
+                Assert.True(form.IsDisposed || !form.Visible);
+            }
+            finally { if (!form.IsDisposed) Ui.Quit(form); }
         }
 
         [Fact]
@@ -237,7 +251,8 @@ namespace EamonDeluxe5Editor.Tests
         [Fact]
         public void CopyAndDeleteRenumberTheItems()
         {
-            var form = Ui.Open(Data.Sample());
+            var dir = Data.Sample();
+            var form = Ui.Open(dir);
             try
             {
                 var tree = Ui.Tree(form);
@@ -249,6 +264,7 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal(10, form.Adventure.GetMonster(1).Data[0]);
 
                 form.TreeUIManager.SelectNode("ROOM2");
+                Ui.Set(form, "txtRoomName", "Wet cave");
                 var messages = new List<string>();
                 Ui.Answer(messages, "Yes");
                 Ui.Menu(form, "deleteItemToolStripMenuItem");
@@ -257,6 +273,10 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal("Hall", form.Adventure.GetRoom(2).Name);
                 Assert.Equal("2 - Hall", tree.Nodes.Find("ROOM2", true)[0].Text);
                 Assert.Empty(tree.Nodes.Find("ROOM3", true));
+                Assert.False(Ui.Find<Panel>(form, "pnlEditRoom").Visible);
+                Ui.Menu(form, "saveToolStripMenuItem");
+                var reader = new DataFileReader(dir);
+                Assert.Equal(new[] { "Cave entrance", "Hall" }, reader.ReadAdventure(reader.ReadMainHeader()).Rooms.Select(r => r.Name));
 
                 form.TreeUIManager.SelectNode("ROOM1");
                 Ui.Answer(messages, "No");
@@ -278,7 +298,7 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal("Deep Caves", form.Adventure.Name);
                 Assert.True(form.DirtyFlag);
 
-                Ui.AnswerInput("");
+                Ui.AnswerInput("   ");
                 Ui.Menu(form, "nameToolStripMenuItem");
                 Assert.Equal("Deep Caves", form.Adventure.Name);
             }

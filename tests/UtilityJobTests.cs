@@ -106,8 +106,11 @@ namespace EamonDeluxe5Editor.Tests
             {
                 form.Adventure.GetRoom(2).Name = new string('x', 74);
                 Ui.TreeUIManagerRefresh(form);
+                form.TreeUIManager.SelectNode("ROOM1");
                 Ui.Answer(new List<string>(), "Yes");
                 Ui.Menu(form, "appendDirectionNamesToolStripMenuItem");
+                Assert.Equal("Cave entrance (N/D)", Ui.Find<TextBox>(form, "txtRoomName").Text);
+                form.TreeUIManager.SelectNode("ROOM3");
                 Assert.Equal("Cave entrance (N/D)", form.Adventure.GetRoom(1).Name);
                 Assert.Equal(74, form.Adventure.GetRoom(2).Name.Length);
                 Assert.Equal("Hall (W)", form.Adventure.GetRoom(3).Name);
@@ -141,7 +144,9 @@ namespace EamonDeluxe5Editor.Tests
                     Ui.Set(f, "txtKeyLocation", "1");
                     Ui.Press(f, "OK");
                 });
+                form.TreeUIManager.SelectNode("ROOM2");
                 Ui.Menu(form, "generateDoorsGatesToolStripMenuItem");
+                form.TreeUIManager.SelectNode("ROOM1");
                 Assert.Equal(new[] { "Invalid Room # for Room Beyond!", "Key Location: This field must be a valid INTEGER!" }, messages);
                 var key = form.Adventure.GetArtifact(4);
                 var door = form.Adventure.GetArtifact(5);
@@ -204,7 +209,10 @@ namespace EamonDeluxe5Editor.Tests
                     Ui.Set(f, "txtMacros", "%ADJ=damp" + Environment.NewLine + "%NOUN=grotto, grotto");
                     Ui.Press(f, "OK");
                 });
+                form.TreeUIManager.SelectNode("ROOM2");
                 Ui.Menu(form, "roomTitleGeneratorToolStripMenuItem");
+                Assert.True(form.DirtyFlag);
+                Ui.Menu(form, "saveToolStripMenuItem");
                 Assert.Equal("No macros have been defined!", messages.Single());
                 Assert.Equal(new[] { "Cave entrance", "The damp grotto", "Hall", "TODO", "The damp grotto" },
                     form.Adventure.Rooms.Select(r => r.Name));

@@ -88,6 +88,7 @@ namespace EamonDeluxe5Editor.UIManagers
             Panel.Controls["txtArtifactUser3"].Text = _artifact.User3.ToString();
             Panel.Controls["txtArtifactUser4"].Text = _artifact.User4.ToString();
 
+            ChangedFlag = false;
             Panel.Visible = true;
         }
 

@@ -48,6 +48,7 @@ namespace EamonDeluxe5Editor.UIManagers
 			this.Panel.Controls["txtEffectNumber"].Text = _effect.Number.ToString();
 			this.Panel.Controls["txtEffectDescription"].Text = _effect.Description;
 
+			this.ChangedFlag = false;
 			this.Panel.Visible = true;
 		}
 

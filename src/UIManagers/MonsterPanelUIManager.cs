@@ -104,6 +104,7 @@ namespace EamonDeluxe5Editor.UIManagers
             Panel.Controls["txtMonsterUser1"].Text = _monster.Data[11].ToString();
             Panel.Controls["txtMonsterUser2"].Text = _monster.Data[12].ToString();
 
+            ChangedFlag = false;
             Panel.Visible = true;
         }
 

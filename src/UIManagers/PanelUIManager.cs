@@ -72,6 +72,7 @@ namespace EamonDeluxe5Editor.UIManagers
             if (IsActive)
             {
                 ChangedFlag = true;
+                ParentForm.DirtyFlag = true;
             }
 
             if (ValidateControl(textBox.Name, textBox.Text))
@@ -97,6 +98,7 @@ namespace EamonDeluxe5Editor.UIManagers
             if (IsActive)
             {
                 ChangedFlag = true;
+                ParentForm.DirtyFlag = true;
             }
         }
 
@@ -173,6 +175,15 @@ namespace EamonDeluxe5Editor.UIManagers
                 Panel.Visible = false;
                 return true;
             }
+        }
+
+        /// <summary>
+        /// Hides the panel without writing it back, for when its item was changed or removed
+        /// elsewhere.
+        /// </summary>
+        public void CancelEdit()
+        {
+            Panel.Visible = false;
         }
 
         protected class PanelControlNames

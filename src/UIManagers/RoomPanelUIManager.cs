@@ -161,6 +161,7 @@ namespace EamonDeluxe5Editor.UIManagers
             Panel.Controls["lblSW"].Visible = (ParentForm.Adventure.NumDirections == 10);
 
             _room = room;
+            ChangedFlag = false;
             Panel.Visible = true;
         }
 

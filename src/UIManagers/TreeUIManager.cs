@@ -166,7 +166,11 @@ namespace EamonDeluxe5Editor.UIManagers
         public void PopulateTree()
         {
             // Removes every node, including the group nodes, so all items are added again under
-            // freshly made groups.
+            // freshly made groups. The panels close unsaved with them; SelectItem opens one afresh.
+            ParentForm.RoomPanelUIManager.CancelEdit();
+            ParentForm.ArtifactPanelUIManager.CancelEdit();
+            ParentForm.MonsterPanelUIManager.CancelEdit();
+            ParentForm.EffectPanelUIManager.CancelEdit();
             _treeView.Nodes.Clear();
             _treeView.BeginUpdate();
             // AddItem looks up these group keys, so it only works after this has run.
