@@ -105,7 +105,7 @@ namespace EamonDeluxe5Editor.Tests
             try
             {
                 form.Adventure.GetRoom(2).Name = new string('x', 74);
-                Ui.TreeUIManagerRefresh(form);
+                form.TreeUIManager.PopulateTree();
                 form.TreeUIManager.SelectNode("ROOM1");
                 Ui.Answer(new List<string>(), "Yes");
                 Ui.Menu(form, "appendDirectionNamesToolStripMenuItem");
