@@ -200,6 +200,13 @@ namespace EamonDeluxe5Editor
 
          DirtyFlag = false;
 
+         // A panel still open starts unchanged again, as when it begins editing an item
+
+         RoomPanelUIManager.ChangesWereMade = false;
+         ArtifactPanelUIManager.ChangesWereMade = false;
+         MonsterPanelUIManager.ChangesWereMade = false;
+         EffectPanelUIManager.ChangesWereMade = false;
+
          // Update status 
 
          toolStripStatusLblAdvName.Text = String.Format("{0} (Last Saved: {1})",

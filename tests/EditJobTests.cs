@@ -5,6 +5,7 @@ using System.IO;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using EamonDeluxe5Editor.Dialogs;
 using EamonDeluxe5Editor.Types;
 using Xunit;
 
@@ -210,11 +211,14 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.True(form.Visible);
                 Assert.Equal("Cave mouth", Text(form, "txtRoomName"));
 
-                form.TreeUIManager.SelectNode("ROOM2");
+                // Saved with room 1 still open: neither leaving it nor a command marks it dirty again.
                 Ui.Menu(form, "saveToolStripMenuItem");
-                form.TreeUIManager.SelectNode("ROOM3");
+                form.TreeUIManager.SelectNode("ROOM2");
+                Ui.Menu(form, "validateToolStripMenuItem1");
+                Application.OpenForms.OfType<ValidateDialog>().Single().Close();
                 form.TreeUIManager.SelectNode("ARTIFACT1");
                 Assert.False(form.DirtyFlag);
+                Assert.Equal("1 - Cave mouth", Ui.Tree(form).Nodes.Find("ROOM1", true)[0].Text);
                 Ui.Find<ComboBox>(form, "cboType").SelectedIndex = 3;
                 Assert.True(form.DirtyFlag);
                 Ui.Answer(messages, "Yes");

@@ -38,6 +38,7 @@ namespace EamonDeluxe5Editor.UIManagers
         public bool ChangesWereMade
         {
             get { return ChangedFlag; }
+            set { ChangedFlag = value; }
         }
 
         private void Control_GotFocus(object sender, System.EventArgs e)
