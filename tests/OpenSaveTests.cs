@@ -54,11 +54,11 @@ namespace EamonDeluxe5Editor.Tests
             try
             {
                 form.TreeUIManager.SelectNode("ROOM2");
-                Ui.Find<TextBox>(form, "txtRoomName").Text = "Wet cave";
-                Ui.Find<TextBox>(form, "txtEast").Text = "0";
-                Ui.Find<TextBox>(form, "txtLight").Text = "1";
+                Ui.Set(form, "txtRoomName", "Wet cave");
+                Ui.Set(form, "txtEast", "0");
+                Ui.Set(form, "txtLight", "1");
                 form.TreeUIManager.SelectNode("MONSTER2");
-                Ui.Find<TextBox>(form, "txtMonsterLocation").Text = "3";
+                Ui.Set(form, "txtMonsterLocation", "3");
                 Ui.Menu(form, "newEffectToolStripMenuItem");
                 Ui.Menu(form, "saveToolStripMenuItem");
 

@@ -119,7 +119,7 @@ namespace EamonDeluxe5Editor.Tests
                 });
                 Ui.Menu(form, "configurationToolStripMenuItem");
                 form.TreeUIManager.SelectNode("ROOM3");
-                Ui.Find<TextBox>(form, "txtRoomName").Text = "Great hall";
+                Ui.Set(form, "txtRoomName", "Great hall");
                 Ui.Menu(form, "runToolStripMenuItem");
 
                 Assert.StartsWith("Cave of Tests (Last Saved: ", Ui.Status(form));
