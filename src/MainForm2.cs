@@ -624,20 +624,19 @@ namespace EamonDeluxe5Editor
          var s = this._path.Substring(_testConf.PathToVirtC.Length);
          if (s.StartsWith("\\")) s = s.Substring(1);
 
-         // The template is read from the process working directory, not the executable folder. It
-         // must contain {0} for the relative adventure folder and {1} for the program to run, and
-         // a stray brace in it makes String.Format throw.
-         var template = File.ReadAllText(Path.Combine(Directory.GetCurrentDirectory(), "testdb.conf"));
-         // This file is written before the PLAYER.ON step and outside the try block, so a write
-         // failure here escapes the handler.
-         File.WriteAllText(confPath, String.Format(template, s, _testConf.ProgToRun));
-
-         // Create PLAYER.ON based on test configuration
-
-         var writer = new PlayerWriter(_testConf.Player);
-
          try
          {
+            // The template is read from the process working directory, not the executable folder.
+            // It must contain {0} for the relative adventure folder and {1} for the program to run;
+            // a missing file or a stray brace in it is reported like the steps below.
+            var template = File.ReadAllText(Path.Combine(Directory.GetCurrentDirectory(), "testdb.conf"));
+            // This file is written before the PLAYER.ON step.
+            File.WriteAllText(confPath, String.Format(template, s, _testConf.ProgToRun));
+
+            // Create PLAYER.ON based on test configuration
+
+            var writer = new PlayerWriter(_testConf.Player);
+
             writer.Write(this._path);
             // -exit closes the emulator when the program ends, and the conf path is quoted so
             // folders with spaces still work.

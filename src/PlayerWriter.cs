@@ -34,8 +34,8 @@ namespace EamonDeluxe5Editor
             using (FileStream fs = File.Create(Path.Combine(path, "NEW-MEAT")))
             using (BinaryWriter bw = new BinaryWriter(fs))
             {
-                // Name (40 characters)
-                bw.Write(Encoding.ASCII.GetBytes(Player.Name.PadRight(PLAYER_NAME_LEN)));
+                // Name (40 characters, a longer name is cut)
+                bw.Write(Encoding.ASCII.GetBytes(Player.Name.PadRight(PLAYER_NAME_LEN).Substring(0, PLAYER_NAME_LEN)));
 
                 // Status flag
                 bw.Write(BitConverter.GetBytes(Player.Status));
@@ -67,9 +67,9 @@ namespace EamonDeluxe5Editor
                 // Write player weapons/weapon abilities
                 for (int i = 0; i < Player.Weapons.Length; i++)
                 {
-                    // PadRight pads but does not truncate. A name longer than 20 characters shifts
-                    // every later field. Non-ASCII characters become '?'.
-                    bw.Write(Encoding.ASCII.GetBytes(Player.Weapons[i].Name.PadRight(WEAPON_NAME_LEN)));
+                    // Each name fills exactly 20 characters, padded or cut. Non-ASCII characters
+                    // become '?'.
+                    bw.Write(Encoding.ASCII.GetBytes(Player.Weapons[i].Name.PadRight(WEAPON_NAME_LEN).Substring(0, WEAPON_NAME_LEN)));
                 }
 
                 // Weapon data is stored field by field across all weapons, not weapon by weapon.

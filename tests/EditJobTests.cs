@@ -79,6 +79,12 @@ namespace EamonDeluxe5Editor.Tests
                 Assert.Equal("ROOM1", tree.SelectedNode.Name);
 
                 Ui.Set(form, "txtNorth", "3");
+                // With six directions the NE box is still shown, and checked like the others.
+                Ui.Set(form, "txtNE", "ne");
+                Assert.Equal(Color.LightCoral, Ui.Find<TextBox>(form, "txtNE").BackColor);
+                form.TreeUIManager.SelectNode("ROOM2");
+                Assert.Equal("ROOM1", tree.SelectedNode.Name);
+                Ui.Set(form, "txtNE", "0");
                 Ui.Set(form, "txtRoomName", "Cave mouth");
                 Ui.Set(form, "txtRoomDescription", "Wind.");
                 Assert.Equal("5", Text(form, "txtRoomDescCharCount"));

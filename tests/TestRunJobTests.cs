@@ -32,7 +32,9 @@ namespace EamonDeluxe5Editor.Tests
                     Ui.Set(f, "txtPathToVirtC", Path.Combine(virtC, "missing"));
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Ui.Set(f, "txtPathToVirtC", virtC);
+                    // The folder's path is longer than 40 characters.
+                    Ui.Type(f, "txtPathToVirtC", virtC);
+                    Assert.Equal(virtC, Ui.Find<TextBox>(f, "txtPathToVirtC").Text);
                     Ui.Set(f, "txtPathToDosBoxExe", "/bin/sh");
                     Ui.Set(f, "txtProgToRun", "RUN.BAT");
                     Ui.Find<ComboBox>(f, "cboWeaponType2").SelectedIndex = 2;
@@ -82,7 +84,8 @@ namespace EamonDeluxe5Editor.Tests
         public void PlayerFileKeepsItsRecordLayout()
         {
             var dir = Data.NewFolder();
-            new PlayerWriter(Player.CreateDefaultPlayer()).Write(dir);
+            var player = Player.CreateDefaultPlayer();
+            new PlayerWriter(player).Write(dir);
             var b = File.ReadAllBytes(Path.Combine(dir, "NEW-MEAT"));
             Assert.Equal(192, b.Length);
             Assert.Equal("Brutis".PadRight(40), Encoding.ASCII.GetString(b, 0, 40));
@@ -93,6 +96,15 @@ namespace EamonDeluxe5Editor.Tests
             Assert.Equal("SkullCrusher".PadRight(20) + "Sting".PadRight(20) + new string(' ', 40), Encoding.ASCII.GetString(b, 80, 80));
             Assert.Equal(new short[] { 25, 35, 0, 0, 3, 5, 0, 0, 4, 2, 0, 0, 8, 12, 0, 0 },
                 Enumerable.Range(0, 16).Select(i => BitConverter.ToInt16(b, 160 + 2 * i)));
+
+            // Longer names are cut to their fields.
+            player.Name = new string('N', 45);
+            player.Weapons[0].Name = new string('W', 25);
+            new PlayerWriter(player).Write(dir);
+            b = File.ReadAllBytes(Path.Combine(dir, "NEW-MEAT"));
+            Assert.Equal(192, b.Length);
+            Assert.Equal(new string('N', 40) + "\u0001\0", Encoding.ASCII.GetString(b, 0, 42));
+            Assert.Equal(new string('W', 20) + "Sting", Encoding.ASCII.GetString(b, 80, 25));
         }
 
         [Fact]
@@ -118,6 +130,15 @@ namespace EamonDeluxe5Editor.Tests
                     Ui.Press(f, "OK");
                 });
                 Ui.Menu(form, "configurationToolStripMenuItem");
+
+                // A missing template is reported, and the run stops.
+                File.Move("testdb.conf", "testdb.bak");
+                Ui.Answer(messages);
+                Ui.Menu(form, "runToolStripMenuItem");
+                File.Move("testdb.bak", "testdb.conf");
+                Assert.StartsWith("ERROR: Could not find file", messages.Last());
+                Assert.False(File.Exists(Path.Combine(adv, "NEW-MEAT")));
+
                 form.TreeUIManager.SelectNode("ROOM3");
                 Ui.Set(form, "txtRoomName", "Great hall");
                 Ui.Menu(form, "runToolStripMenuItem");

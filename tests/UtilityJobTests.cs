@@ -202,11 +202,12 @@ namespace EamonDeluxe5Editor.Tests
                 var messages = new List<string>();
                 Ui.OnNextForm(f =>
                 {
-                    Ui.Set(f, "txtRoomNumbers", "2, 5");
+                    Ui.Set(f, "txtRoomNumbers", "0, 2, 5");
                     Ui.Set(f, "txtTitleTempl", "The %ADJ %NOUN");
                     Ui.Answer(messages);
                     Ui.Press(f, "OK");
-                    Ui.Set(f, "txtMacros", "%ADJ=damp" + Environment.NewLine + "%NOUN=grotto, grotto");
+                    // A key given twice takes its last line.
+                    Ui.Set(f, "txtMacros", string.Join(Environment.NewLine, "%ADJ=dry", "%ADJ=damp", "%NOUN=grotto, grotto"));
                     Ui.Press(f, "OK");
                 });
                 form.TreeUIManager.SelectNode("ROOM2");
@@ -260,6 +261,25 @@ namespace EamonDeluxe5Editor.Tests
                     var grid = Ui.Find<DataGridView>(f, "gvRecords");
                     rows.AddRange(grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow)
                         .Select(r => string.Join(",", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))));
+                    // A row typed in holds text. A cell never filled is refused before the file it
+                    // would replace is touched, and its row is counted from 1.
+                    void Type(int row, string column, string text)
+                    {
+                        grid.CurrentCell = grid.Rows[row].Cells[column];
+                        grid.BeginEdit(true);
+                        grid.EditingControl.Text = text;
+                        grid.NotifyCurrentCellDirty(true);
+                        grid.EndEdit();
+                        grid.CurrentCell = grid.Rows[0].Cells[0];
+                    }
+                    Type(2, "NAME", "cave");
+                    Type(2, "ROOM", "3");
+                    Ui.AnswerFileDialog(dat);
+                    Ui.OnNextForm(overwrite => { Ui.Answer(messages); Ui.Press(overwrite, "OK"); });
+                    Ui.Link(f, "btnSaveDATFile");
+                    Assert.Equal("Invalid data in Row #3, field 'ARTNUM'!", messages.Last());
+                    Assert.Equal(bytes, File.ReadAllBytes(dat));
+                    Type(2, "ARTNUM", "3");
                     Ui.AnswerFileDialog(Path.Combine(dir, "COPY.DAT"));
                     Ui.Link(f, "btnSaveDATFile");
                     Ui.Link(f, "lbCreateReport");
@@ -267,9 +287,10 @@ namespace EamonDeluxe5Editor.Tests
                 });
                 Ui.Menu(form, "dATFileEditorToolStripMenuItem");
 
-                Assert.Equal(new[] { "This field name is already in use!", "This schema is not valid for this data file!" }, messages);
+                Assert.Equal(new[] { "This field name is already in use!", "This schema is not valid for this data file!",
+                    "Invalid data in Row #3, field 'ARTNUM'!" }, messages);
                 Assert.Equal(new[] { "gate,2,1", "well,3,3" }, rows);
-                Assert.Equal(bytes, File.ReadAllBytes(Path.Combine(dir, "COPY.DAT")));
+                Assert.Equal(bytes.Concat(Data.Record("cave", 10, 3)).Concat(BitConverter.GetBytes(3)), File.ReadAllBytes(Path.Combine(dir, "COPY.DAT")));
                 var html = WaitFor(page);
                 Assert.Contains("<td>gate</td><td>2&nbsp;&nbsp;[Inner cave]</td><td>1&nbsp;&nbsp;[sword]</td>", html);
 

@@ -294,7 +294,8 @@ namespace EamonDeluxe5Editor.Dialogs
             string fieldTypeString = Interaction.InputBox("Enter new field type (String, Integer, Long):", Text, "");
             QBasicDataTypeEnum fieldType;
 
-            if(!Enum.TryParse(fieldTypeString, true, out fieldType))
+            // A number parses too, so only a defined type is taken.
+            if(!Enum.TryParse(fieldTypeString, true, out fieldType) || !Enum.IsDefined(typeof(QBasicDataTypeEnum), fieldType))
             {
                 return;
             }
@@ -306,8 +307,8 @@ namespace EamonDeluxe5Editor.Dialogs
                 string fieldLengthString = Interaction.InputBox("Enter new field string length:", Text, "");
                 short fieldLength;
 
-                // Zero or negative lengths still pass this parse.
-                if(!short.TryParse(fieldLengthString, out fieldLength))
+                // A length below 1 is abandoned like one that can't be parsed.
+                if(!short.TryParse(fieldLengthString, out fieldLength) || fieldLength < 1)
                 {
                     return;
                 }
@@ -445,8 +446,9 @@ namespace EamonDeluxe5Editor.Dialogs
                 return;
             }
 
-            // File.Create truncates an existing file before any row is checked.
-            using(FileStream output = File.Create(saveFileDialog.FileName))
+            // The records are built in memory and written only once every row has been checked, so
+            // invalid data leaves an existing file untouched.
+            using(MemoryStream output = new ())
             {
                 using(BinaryWriter writer = new (output))
                 {
@@ -476,12 +478,13 @@ namespace EamonDeluxe5Editor.Dialogs
                                     writer.Write(Encoding.ASCII.GetBytes(str.PadRight(field.Length)));
                                     break;
                                 case QBasicDataTypeEnum.Integer:
-                                    // Integer cells are 16-bit and Long cells 32-bit; the cast
-                                    // throws if the cell holds any other type.
-                                    writer.Write(BitConverter.GetBytes((short)row.Cells[field.Name].Value));
+                                    // Integer cells are 16-bit and Long cells 32-bit. A typed cell
+                                    // may still hold its text, so the value is parsed; an empty
+                                    // cell or one out of range throws.
+                                    writer.Write(BitConverter.GetBytes(short.Parse(row.Cells[field.Name].Value.ToString())));
                                     break;
                                 case QBasicDataTypeEnum.Long:
-                                    writer.Write(BitConverter.GetBytes((int)row.Cells[field.Name].Value));
+                                    writer.Write(BitConverter.GetBytes(int.Parse(row.Cells[field.Name].Value.ToString())));
                                     break;
                                 default:
                                     throw new ApplicationException();
@@ -489,13 +492,15 @@ namespace EamonDeluxe5Editor.Dialogs
                             }
                             catch
                             {
-                                string errorString = $"Invalid data in Row #{row.Index}, field '{field.Name}'!";
+                                string errorString = $"Invalid data in Row #{row.Index + 1}, field '{field.Name}'!";
                                 MessageBox.Show(errorString, Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                                 return;
                             }
                         }
                     }
                 }
+
+                File.WriteAllBytes(saveFileDialog.FileName, output.ToArray());
             }
         }
 
@@ -540,9 +545,9 @@ namespace EamonDeluxe5Editor.Dialogs
                     switch(field.Type)
                     {
                     case QBasicDataTypeEnum.String:
-                        // String bytes are cleaned of non-printing characters and padding before
-                        // being shown.
-                        gvRecords.Rows[row].Cells[field.Name].Value = StripString(Encoding.ASCII.GetString(input, offset + offset2, field.Length));
+                        // String bytes are read as Latin-1, one character per byte, and cleaned of
+                        // non-printing and extended characters and padding before being shown.
+                        gvRecords.Rows[row].Cells[field.Name].Value = StripString(Encoding.GetEncoding(28591).GetString(input, offset + offset2, field.Length));
                         break;
                     case QBasicDataTypeEnum.Integer:
                         gvRecords.Rows[row].Cells[field.Name].Value = BitConverter.ToInt16(input, offset + offset2);
@@ -623,8 +628,7 @@ namespace EamonDeluxe5Editor.Dialogs
 
             for(int i = 0; i < e.RowCount; i++)
             {
-                // Row headers are numbered from 1, while the index in save error messages starts
-                // at 0.
+                // Row headers are numbered from 1, as are the rows named in save error messages.
                 gvRecords.Rows[e.RowIndex + i].HeaderCell.Value = (e.RowIndex + i + 1).ToString();
             }
         }

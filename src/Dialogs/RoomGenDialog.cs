@@ -51,9 +51,9 @@ namespace EamonDeluxe5Editor.Dialogs
 			foreach (string line in txt.Split(new char[]{ ',' }, StringSplitOptions.RemoveEmptyEntries)) {
 				int i;
 
-				// Entries that are not numbers are dropped without a warning; int.TryParse accepts
-				// surrounding spaces.
-				if (int.TryParse(line, out i)) {
+				// Entries that are not room numbers (from 1 up) are dropped without a warning;
+				// int.TryParse accepts surrounding spaces.
+				if (int.TryParse(line, out i) && i > 0) {
 					roomNumbers.Add(i);
 				}
 			}
@@ -95,8 +95,8 @@ namespace EamonDeluxe5Editor.Dialogs
 					}
 				}
 
-				// A repeated macro key throws an ArgumentException from Dictionary.Add.
-				macros.Add(tokens[0].Trim(), newTokens);
+				// A repeated macro key takes the choices of its last line.
+				macros[tokens[0].Trim()] = newTokens;
 			}
 
 			if (macros.Count == 0) {
@@ -107,6 +107,8 @@ namespace EamonDeluxe5Editor.Dialogs
 
 			var maxRoomNbr = roomNumbers.Max();
 			var currRoomCount = _adventure.Rooms.Count;
+			// Kept so that a name found too long below can put back the rooms changed before it.
+			var oldTitles = _adventure.Rooms.Select(r => new[]{ r.Name, r.Description }).ToList();
 
 			for (int i = currRoomCount + 1;i <= maxRoomNbr;i++) {
 				var newRoom = new Room();
@@ -118,8 +120,8 @@ namespace EamonDeluxe5Editor.Dialogs
 				_adventure.Rooms.Add(newRoom);
 			}
 
-			// Rooms are changed one by one, so if one name is too long, the rooms before it and
-			// the new placeholders remain changed.
+			// Rooms are changed one by one, so if one name is too long, the rooms before it get
+			// their titles back and the new placeholders are removed.
 			foreach (int info in roomNumbers) {
 				var newRoom = info;
 
@@ -141,6 +143,12 @@ namespace EamonDeluxe5Editor.Dialogs
 					msg = string.Format("Room name maximum length exceeded:\n\n{0}", room.Name);
 
 					MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+
+					_adventure.Rooms.RemoveRange(currRoomCount, _adventure.Rooms.Count - currRoomCount);
+					for (int j = 0; j < currRoomCount; j++) {
+						_adventure.Rooms[j].Name = oldTitles[j][0];
+						_adventure.Rooms[j].Description = oldTitles[j][1];
+					}
 
 					return false;
 				}

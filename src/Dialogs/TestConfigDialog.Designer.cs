@@ -766,7 +766,7 @@ namespace EamonDeluxe5Editor.Dialogs
             // txtPathToVirtC
             // 
             this.txtPathToVirtC.Location = new System.Drawing.Point(16, 81);
-            this.txtPathToVirtC.MaxLength = 40;
+            this.txtPathToVirtC.MaxLength = 260;
             this.txtPathToVirtC.Name = "txtPathToVirtC";
             this.txtPathToVirtC.Size = new System.Drawing.Size(405, 20);
             this.txtPathToVirtC.TabIndex = 5;
@@ -783,7 +783,7 @@ namespace EamonDeluxe5Editor.Dialogs
             // txtPathToDosBoxExe
             // 
             this.txtPathToDosBoxExe.Location = new System.Drawing.Point(16, 28);
-            this.txtPathToDosBoxExe.MaxLength = 40;
+            this.txtPathToDosBoxExe.MaxLength = 260;
             this.txtPathToDosBoxExe.Name = "txtPathToDosBoxExe";
             this.txtPathToDosBoxExe.Size = new System.Drawing.Size(405, 20);
             this.txtPathToDosBoxExe.TabIndex = 3;

@@ -232,7 +232,7 @@ namespace EamonDeluxe5Editor.UIManagers
 
         private void btnShowLocationEditDialog_Click(object sender, EventArgs e)
         {
-            LocationEditDialog dialog = new();
+            using LocationEditDialog dialog = new();
             dialog.Initialize(ParentForm.Adventure);
 
             if (dialog.ShowDialog(ParentForm) == DialogResult.OK)

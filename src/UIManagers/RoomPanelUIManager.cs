@@ -89,8 +89,8 @@ namespace EamonDeluxe5Editor.UIManagers
 
         /// <summary>
         /// Direction and light boxes must parse as a short (-32768..32767). When NumDirections is
-        /// 6, any text is accepted for the diagonal boxes. Names and descriptions must not be
-        /// blank.
+        /// 6, any text is accepted for the hidden NW, SE and SW boxes; NE is always shown. Names
+        /// and descriptions must not be blank.
         /// </summary>
         protected override bool ValidateControl(string ctrlName, string value)
         {
@@ -105,9 +105,9 @@ namespace EamonDeluxe5Editor.UIManagers
                 case "txtUp":
                 case "txtDown":
                 case "txtLight":
+                case "txtNE":
                     return short.TryParse(value, out result);
 
-                case "txtNE":
                 case "txtNW":
                 case "txtSE":
                 case "txtSW":
