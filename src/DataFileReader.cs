@@ -87,8 +87,8 @@ namespace EamonDeluxe5Editor {
             // nine numbers.
             int i = 3;
             while (i < lines.Length) {
-                var header2 = new AdventureHeader();
-                header2.Name = lines[i].Trim();
+                var subHeader = new AdventureHeader();
+                subHeader.Name = lines[i].Trim();
 
                 int j = 0;
                 // The nine numbers of a sub-header may be spread over several lines; j counts how
@@ -105,31 +105,31 @@ namespace EamonDeluxe5Editor {
                     for (var k = 0; k < split.Length; k++) {
                         switch(k+j) {
                             case 0:
-                                header2.NumRooms = short.Parse(split[k]);
+                                subHeader.NumRooms = short.Parse(split[k]);
                                 break;
                             case 1:
-                                header2.NumArtifacts = short.Parse(split[k]);
+                                subHeader.NumArtifacts = short.Parse(split[k]);
                                 break;
                             case 2:
-                                header2.NumEffects = short.Parse(split[k]);
+                                subHeader.NumEffects = short.Parse(split[k]);
                                 break;
                             case 3:
-                                header2.NumMonsters = short.Parse(split[k]);
+                                subHeader.NumMonsters = short.Parse(split[k]);
                                 break;
                             case 4:
-                                header2.RoomOffset = short.Parse(split[k]);
+                                subHeader.RoomOffset = short.Parse(split[k]);
                                 break;
                             case 5:
-                                header2.ArtifactOffset = short.Parse(split[k]);
+                                subHeader.ArtifactOffset = short.Parse(split[k]);
                                 break;
                             case 6:
-                                header2.EffectOffset = short.Parse(split[k]);
+                                subHeader.EffectOffset = short.Parse(split[k]);
                                 break;
                             case 7:
-                                header2.MonsterOffset = short.Parse(split[k]);
+                                subHeader.MonsterOffset = short.Parse(split[k]);
                                 break;
                             case 8:
-                                header2.NumDirections = short.Parse(split[k]);
+                                subHeader.NumDirections = short.Parse(split[k]);
                                 break;
                         }
                     }
@@ -139,7 +139,7 @@ namespace EamonDeluxe5Editor {
                     j += split.Length;
                 }
 
-                _subHeaders.Add(header2);
+                _subHeaders.Add(subHeader);
 
                 i++;
             }

@@ -640,8 +640,8 @@ namespace EamonDeluxe5Editor
             writer.Write(this._path);
             // -exit closes the emulator when the program ends, and the conf path is quoted so
             // folders with spaces still work.
-            var chick = String.Format(@"-exit -noconsole -conf ""{0}""", confPath);
-            System.Diagnostics.Process.Start(_testConf.PathToDosBoxExe, chick);
+            var arguments = String.Format(@"-exit -noconsole -conf ""{0}""", confPath);
+            System.Diagnostics.Process.Start(_testConf.PathToDosBoxExe, arguments);
          }
          catch (Exception x)
          {

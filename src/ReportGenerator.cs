@@ -37,15 +37,15 @@ namespace EamonDeluxe5Editor
 		/// </summary>
 		public static void GenerateReport(DATFileSchema schema, DataGridViewRowCollection rows, Adventure adventure)
 		{
-			StringBuilder sbme = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 
-			sbme.Append("<h2>DAT File Report</h2><br/>");
-			sbme.Append("<table border='1'><tr style='background-color:#c3c3c3'>");
+			sb.Append("<h2>DAT File Report</h2><br/>");
+			sb.Append("<table border='1'><tr style='background-color:#c3c3c3'>");
 
 			foreach (DATFileField field in schema.Fields) {
-				sbme.Append("<th style='font-style:bold'>");
-				sbme.Append(field.Name);
-				sbme.Append("</th>");
+				sb.Append("<th style='font-style:bold'>");
+				sb.Append(field.Name);
+				sb.Append("</th>");
 			}
 
 			int? intValue;
@@ -53,20 +53,20 @@ namespace EamonDeluxe5Editor
 			Room roomValue;
 			Monster monsterValue;
 			Effect effectValue;
-			sbme.Append("</tr>");
+			sb.Append("</tr>");
 
 			foreach (DataGridViewRow row in rows) {
 				// The grid's trailing new-record row holds no data and would add an empty table
 				// row.
 				if (row.IsNewRow) continue;
 
-				sbme.Append("<tr>");
+				sb.Append("<tr>");
 
 				foreach (DATFileField field in schema.Fields) {
-					sbme.Append("<td>");
+					sb.Append("<td>");
 					// Cells are looked up by field name, so every schema field name must match a
 					// grid column name.
-					sbme.Append(row.Cells[field.Name].Value);
+					sb.Append(row.Cells[field.Name].Value);
 
 					// Matching is by substring of the lower-cased field name, so one field can hit
 					// several rules; a name holding both "art" and "room" gets two bracketed
@@ -81,7 +81,7 @@ namespace EamonDeluxe5Editor
 						// Zero and negative numbers get no lookup.
 						if (intValue.HasValue && intValue > 0) {
 							artifactValue = adventure.GetArtifact(intValue.Value);
-							sbme.Append(string.Format("&nbsp;&nbsp;[{0}]", artifactValue.Name));
+							sb.Append(string.Format("&nbsp;&nbsp;[{0}]", artifactValue.Name));
 						}
 					}
 
@@ -92,7 +92,7 @@ namespace EamonDeluxe5Editor
 
 						if (intValue.HasValue && intValue > 0) {
 							roomValue = adventure.GetRoom(intValue.Value);
-							sbme.Append(string.Format("&nbsp;&nbsp;[{0}]", roomValue.Name));
+							sb.Append(string.Format("&nbsp;&nbsp;[{0}]", roomValue.Name));
 						}
 					}
 
@@ -103,7 +103,7 @@ namespace EamonDeluxe5Editor
 
 						if (intValue.HasValue && intValue > 0) {
 							monsterValue = adventure.GetMonster(intValue.Value);
-							sbme.Append(string.Format("&nbsp;&nbsp;[{0}]", monsterValue.Name));
+							sb.Append(string.Format("&nbsp;&nbsp;[{0}]", monsterValue.Name));
 						}
 					}
 
@@ -114,19 +114,19 @@ namespace EamonDeluxe5Editor
 
 						if (intValue.HasValue && intValue > 0) {
 							effectValue = adventure.GetEffect(intValue.Value);
-							sbme.Append(string.Format("&nbsp;&nbsp;[{0}]", effectValue.Description));
+							sb.Append(string.Format("&nbsp;&nbsp;[{0}]", effectValue.Description));
 						}
 					}
 
-					sbme.Append("</td>");
+					sb.Append("</td>");
 				}
 
-				sbme.Append("</tr>");
+				sb.Append("</tr>");
 			}
 
-			sbme.Append("</table>");
+			sb.Append("</table>");
 
-			OpenReport(sbme.ToString());
+			OpenReport(sb.ToString());
 		}
 
 		/// <summary>
@@ -208,7 +208,7 @@ namespace EamonDeluxe5Editor
 		private static string PopulateReport(string templateHtml, Adventure adventure)
 		{
 			int blockStartIndex, blockLength;
-			StringBuilder sbme = new StringBuilder();
+			StringBuilder sb = new StringBuilder();
 			string tempHtml, roomTemplate, artifactTemplate, effectTemplate, monsterTemplate;
 			// The adventure name is replaced before the blocks are cut out, so @ADVNAME@ inside a
 			// block is already substituted.
@@ -222,7 +222,7 @@ namespace EamonDeluxe5Editor
 			// output.
 			reportHtml = reportHtml.Remove(blockStartIndex, blockLength);
 
-			sbme.Clear();
+			sb.Clear();
 
 			foreach (Room room  in adventure.Rooms) {
 				tempHtml = roomTemplate;
@@ -231,11 +231,11 @@ namespace EamonDeluxe5Editor
 				tempHtml = tempHtml.Replace("@NAME@", room.Name);
 				tempHtml = tempHtml.Replace("@DESC@", room.Description);
 
-				sbme.Append(tempHtml);
+				sb.Append(tempHtml);
 			}
 
 			// With no rooms, an empty string is inserted and the section simply vanishes.
-			reportHtml = reportHtml.Insert(blockStartIndex, sbme.ToString());
+			reportHtml = reportHtml.Insert(blockStartIndex, sb.ToString());
 
 			artifactTemplate = ExtractTemplateBlock(reportHtml, TOKEN_ARTIFACT_START, TOKEN_ARTIFACT_END, out blockStartIndex, out blockLength);
 
@@ -243,7 +243,7 @@ namespace EamonDeluxe5Editor
 
 			reportHtml = reportHtml.Remove(blockStartIndex, blockLength);
 
-			sbme.Clear();
+			sb.Clear();
 
 			foreach (Artifact artifact in adventure.Artifacts) {
 				tempHtml = artifactTemplate;
@@ -253,10 +253,10 @@ namespace EamonDeluxe5Editor
 				tempHtml = tempHtml.Replace("@DESC@", artifact.Description);
 				tempHtml = tempHtml.Replace("@LOCATION@", Artifact.GetLocationDescription(artifact.Location, adventure));
 
-				sbme.Append(tempHtml);
+				sb.Append(tempHtml);
 			}
 
-			reportHtml = reportHtml.Insert(blockStartIndex, sbme.ToString());
+			reportHtml = reportHtml.Insert(blockStartIndex, sb.ToString());
 
 			effectTemplate = ExtractTemplateBlock(reportHtml, TOKEN_EFFECT_START, TOKEN_EFFECT_END, out blockStartIndex, out blockLength);
 
@@ -264,7 +264,7 @@ namespace EamonDeluxe5Editor
 
 			reportHtml = reportHtml.Remove(blockStartIndex, blockLength);
 
-			sbme.Clear();
+			sb.Clear();
 
 			foreach (Effect effect in adventure.Effects) {
 				tempHtml = effectTemplate;
@@ -273,10 +273,10 @@ namespace EamonDeluxe5Editor
 				tempHtml = tempHtml.Replace("@NAME@", effect.Name);
 				tempHtml = tempHtml.Replace("@DESC@", effect.Description);
 
-				sbme.Append(tempHtml);
+				sb.Append(tempHtml);
 			}
 
-			reportHtml = reportHtml.Insert(blockStartIndex, sbme.ToString());
+			reportHtml = reportHtml.Insert(blockStartIndex, sb.ToString());
 
 			monsterTemplate = ExtractTemplateBlock(reportHtml, TOKEN_MONSTER_START, TOKEN_MONSTER_END, out blockStartIndex, out blockLength);
 
@@ -284,7 +284,7 @@ namespace EamonDeluxe5Editor
 
 			reportHtml = reportHtml.Remove(blockStartIndex, blockLength);
 
-			sbme.Clear();
+			sb.Clear();
 
 			foreach (Monster monster in adventure.Monsters) {
 				tempHtml = monsterTemplate;
@@ -294,10 +294,10 @@ namespace EamonDeluxe5Editor
 				tempHtml = tempHtml.Replace("@DESC@", monster.Description);
 				tempHtml = tempHtml.Replace("@LOCATION@", monster.GetLocationDescription(adventure));
 
-				sbme.Append(tempHtml);
+				sb.Append(tempHtml);
 			}
 
-			reportHtml = reportHtml.Insert(blockStartIndex, sbme.ToString());
+			reportHtml = reportHtml.Insert(blockStartIndex, sb.ToString());
 
 			return reportHtml;
 		}

@@ -322,9 +322,9 @@ namespace EamonDeluxe5Editor.Dialogs
 
             // The duplicate check ignores case and runs only after every prompt, because grid
             // columns are looked up by name.
-            foreach(DATFileField field2 in _schema.Fields)
+            foreach(DATFileField existingField in _schema.Fields)
             {
-                if(field.Name.ToLower() == field2.Name.ToLower())
+                if(field.Name.ToLower() == existingField.Name.ToLower())
                 {
                     MessageBox.Show("This field name is already in use!", Text, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -538,7 +538,7 @@ namespace EamonDeluxe5Editor.Dialogs
                 int offset = i * recLength;
                 // Offset of the current field inside the record, advanced by each field's byte
                 // length.
-                int offset2 = 0;
+                int fieldOffset = 0;
 
                 foreach(DATFileField field in _schema.Fields)
                 {
@@ -547,19 +547,19 @@ namespace EamonDeluxe5Editor.Dialogs
                     case QBasicDataTypeEnum.String:
                         // String bytes are read as Latin-1, one character per byte, and cleaned of
                         // non-printing and extended characters and padding before being shown.
-                        gvRecords.Rows[row].Cells[field.Name].Value = StripString(Encoding.GetEncoding(28591).GetString(input, offset + offset2, field.Length));
+                        gvRecords.Rows[row].Cells[field.Name].Value = StripString(Encoding.GetEncoding(28591).GetString(input, offset + fieldOffset, field.Length));
                         break;
                     case QBasicDataTypeEnum.Integer:
-                        gvRecords.Rows[row].Cells[field.Name].Value = BitConverter.ToInt16(input, offset + offset2);
+                        gvRecords.Rows[row].Cells[field.Name].Value = BitConverter.ToInt16(input, offset + fieldOffset);
                         break;
                     case QBasicDataTypeEnum.Long:
-                        gvRecords.Rows[row].Cells[field.Name].Value = BitConverter.ToInt32(input, offset + offset2);
+                        gvRecords.Rows[row].Cells[field.Name].Value = BitConverter.ToInt32(input, offset + fieldOffset);
                         break;
                     default:
                         throw new ApplicationException();
                     }
 
-                    offset2 += field.Length;
+                    fieldOffset += field.Length;
                 }
             }
         }

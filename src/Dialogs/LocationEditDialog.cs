@@ -54,9 +54,9 @@ namespace EamonDeluxe5Editor.Dialogs {
                 cboRooms.SelectedIndex = 0;
             }
 
-            foreach(Artifact arti in _adventure.Artifacts) {
-                if(arti.Type == ArtifactType.Container) {
-                    cboContainers.Items.Add(arti);
+            foreach(Artifact artifact in _adventure.Artifacts) {
+                if(artifact.Type == ArtifactType.Container) {
+                    cboContainers.Items.Add(artifact);
                 }
             }
 
@@ -64,8 +64,8 @@ namespace EamonDeluxe5Editor.Dialogs {
                 cboContainers.SelectedIndex = 0;
             }
 
-            foreach(Monster montr in _adventure.Monsters) {
-                cboMonsters.Items.Add(montr);
+            foreach(Monster monster in _adventure.Monsters) {
+                cboMonsters.Items.Add(monster);
             }
 
             if(cboMonsters.Items.Count > 0) {
@@ -101,9 +101,9 @@ namespace EamonDeluxe5Editor.Dialogs {
                 _locationValue = (short)((monster.Number + 1000) * -1);
             }
             else if (radInsideContainer.Checked && cboContainers.SelectedItem != null) {
-                var arti = (Artifact)cboContainers.SelectedItem;
+                var artifact = (Artifact)cboContainers.SelectedItem;
                 // Container 7 gives 1007; only artifacts of type Container are offered here.
-                _locationValue = (short)(arti.Number + 1000);
+                _locationValue = (short)(artifact.Number + 1000);
             }
             else if (radInsideRoom.Checked && cboRooms.SelectedItem != null) {
                 var room = (Room)cboRooms.SelectedItem;

@@ -80,13 +80,13 @@ namespace EamonDeluxe5Editor.Dialogs
                     }
                 }
 
-                foreach (Effect e2 in _adventure.Effects)
+                foreach (Effect effect in _adventure.Effects)
                 {
-                    if (e2.Search(criteria))
+                    if (effect.Search(criteria))
                     {
                         ListViewItem lvi = lvResults.Items.Add("Effect");
-                        lvi.SubItems.Add(e2.Name);
-                        lvi.Tag = e2;
+                        lvi.SubItems.Add(effect.Name);
+                        lvi.Tag = effect;
                     }
                 }
 

@@ -87,8 +87,8 @@ namespace EamonDeluxe5Editor.Types {
         /// The parameter is compared against Type codes 0 to 13. Any other code is shown as
         /// "Undefined".
         /// </summary>
-        public static string GetTypeDescription(short locationId) {
-            switch (locationId) {
+        public static string GetTypeDescription(short type) {
+            switch (type) {
                 case 0: return "Gold";
                 case 1: return "Treasure";
                 case 2: return "Weapon";
