@@ -183,7 +183,7 @@ namespace EamonDeluxe5Editor
             // For example, -1005 gives Monster 5 (worn).
             if (location < -1000)
             {
-                var monsterNumber = (short)(Math.Abs((location + 1000)));
+                var monsterNumber = Math.Abs(location + 1000);
                 if (_adventure.GetMonster(monsterNumber) == null)
                 {
                     _validationResults.Add(string.Format("Artifact #{0} worn by nonexistent Monster #{1}", artifact.Number, monsterNumber));
@@ -195,7 +195,7 @@ namespace EamonDeluxe5Editor
             // here and gives Monster 999.
             if (location < -1)
             {
-                var monsterNumber = (short)(Math.Abs((location + 1)));
+                var monsterNumber = Math.Abs(location + 1);
                 if (_adventure.GetMonster(monsterNumber) == null)
                 {
                     _validationResults.Add(string.Format("Artifact #{0} carried by nonexistent Monster #{1}", artifact.Number, monsterNumber));
@@ -207,7 +207,7 @@ namespace EamonDeluxe5Editor
             // container branch below.
             if (location > 2000)
             {
-                var roomNumber = (short)(location - 2000);
+                var roomNumber = location - 2000;
                 if (_adventure.GetRoom(roomNumber) == null)
                 {
                     _validationResults.Add(string.Format("Artifact #{0} embedded in nonexistent Room #{1}", artifact.Number, roomNumber));
@@ -218,7 +218,7 @@ namespace EamonDeluxe5Editor
             // For example, 1007 gives container Artifact 7. Only raw Type 4 counts as a container.
             if (location > 1000)
             {
-                var containerArtifactNumber = (short) (location - 1000);
+                var containerArtifactNumber = location - 1000;
                 var containerArtifact = _adventure.GetArtifact(containerArtifactNumber);
                 if (containerArtifact == null)
                 {

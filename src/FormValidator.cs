@@ -31,10 +31,8 @@ namespace EamonDeluxe5Editor
 
         public bool IsShort(TextBox textBox, string fieldName)
         {
-            short convertedValue;
-
             // Rejects text outside -32768..32767, such as "40000", as well as non-numbers.
-            if (!short.TryParse(textBox.Text, out convertedValue))
+            if (!short.TryParse(textBox.Text, out _))
             {
                 ShowMessage(fieldName + ": This field must be a valid INTEGER!");
                 textBox.Focus();

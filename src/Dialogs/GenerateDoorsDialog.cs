@@ -133,7 +133,7 @@ namespace EamonDeluxe5Editor.Dialogs
                 key.Number = _adventure.Artifacts.Count + 1;
                 key.Name = txtKeyName.Text.Trim();
                 key.Description = txtKeyDesc.Text.Trim();
-                key.Type = (short)ArtifactType.Treasure;
+                key.Type = ArtifactType.Treasure;
                 key.Weight = 1;
                 key.Location = short.Parse(txtKeyLocation.Text.Trim());
 
@@ -148,8 +148,8 @@ namespace EamonDeluxe5Editor.Dialogs
             door.Number = _adventure.Artifacts.Count + 1;
             door.Name = txtDoorName.Text.Trim();
             door.Description = txtDoorDesc.Text.Trim();
-            door.Type = (short)ArtifactType.DoorGate;
-            door.Weight = (short)ArtifactWeight.YouCantGetThat;
+            door.Type = ArtifactType.DoorGate;
+            door.Weight = ArtifactWeight.YouCantGetThat;
             door.Location = roomA;
             door.DoorRoomBeyond = roomB;
             door.DoorKeyNumber = keyNumber;

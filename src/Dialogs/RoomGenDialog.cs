@@ -46,9 +46,8 @@ namespace EamonDeluxe5Editor.Dialogs
 		private bool GenerateData()
 		{
 			List<int> roomNumbers = new List<int>();
-			string txt = txtRoomNumbers.Text;
 
-			foreach (string line in txt.Split(new char[]{ ',' }, StringSplitOptions.RemoveEmptyEntries)) {
+			foreach (string line in txtRoomNumbers.Text.Split(new char[]{ ',' }, StringSplitOptions.RemoveEmptyEntries)) {
 				int i;
 
 				// Entries that are not room numbers (from 1 up) are dropped without a warning;
@@ -67,16 +66,13 @@ namespace EamonDeluxe5Editor.Dialogs
 
 			Dictionary<string, List<string>> macros = new Dictionary<string, List<string>>();
 
-			string txt2 = txtMacros.Text;
 			string[] tokens;
 			string msg;
 
-			foreach (string line in txt2.Split(new string[]{ Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)) {
-				string tempLine = line;
-
+			foreach (string line in txtMacros.Text.Split(new string[]{ Environment.NewLine }, StringSplitOptions.RemoveEmptyEntries)) {
 				// Splits only on the first '=', so choices may contain '='. The key must begin
 				// with '%'.
-				tokens = tempLine.Split(new char[]{ '=' }, 2, StringSplitOptions.RemoveEmptyEntries);
+				tokens = line.Split(new char[]{ '=' }, 2, StringSplitOptions.RemoveEmptyEntries);
 
 				if (tokens.Length != 2 || string.IsNullOrWhiteSpace(tokens[0]) || string.IsNullOrWhiteSpace(tokens[1]) || !tokens[0].StartsWith("%")) {
 
@@ -122,12 +118,10 @@ namespace EamonDeluxe5Editor.Dialogs
 
 			// Rooms are changed one by one, so if one name is too long, the rooms before it get
 			// their titles back and the new placeholders are removed.
-			foreach (int info in roomNumbers) {
-				var newRoom = info;
+			foreach (int roomNumber in roomNumbers) {
+				Room room = _adventure.GetRoom(roomNumber);
 
-				Room room = _adventure.GetRoom(info);
-
-				room.Number = newRoom;
+				room.Number = roomNumber;
 				room.Name = txtTitleTempl.Text.Trim();
 				room.Description = "TODO";
 

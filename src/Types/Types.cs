@@ -28,8 +28,7 @@ namespace EamonDeluxe5Editor.Types {
         public bool HasLinkedDescription() {
             if (this.Description.Length < 4) return false;
             string tagText = this.Description.Substring(this.Description.Length - 4, 4);
-            int n;
-            return tagText[0] == '*' && int.TryParse(tagText.Substring(1, 3), out n) == true;
+            return tagText[0] == '*' && int.TryParse(tagText.Substring(1, 3), out _) == true;
         }
         
         /// <summary>

@@ -153,7 +153,7 @@ namespace EamonDeluxe5Editor.UIManagers
             Label lblUser3 = (Label)Panel.Controls["lblUser3"];
             Label lblUser4 = (Label)Panel.Controls["lblUser4"];
 
-            switch ((short)((ComboBox)Panel.Controls["cboType"]).SelectedIndex)
+            switch (((ComboBox)Panel.Controls["cboType"]).SelectedIndex)
             {
                 case 0:
                 case 1:

@@ -64,8 +64,7 @@ namespace EamonDeluxe5Editor.UIManagers
                 case "txtFriendliness":
                 case "txtMonsterUser1":
                 case "txtMonsterUser2":
-                    short tmp;
-                    return short.TryParse(value, out tmp);
+                    return short.TryParse(value, out _);
 
                 case "txtMonsterName":
                 case "txtMonsterDescription":

@@ -94,8 +94,6 @@ namespace EamonDeluxe5Editor.UIManagers
         /// </summary>
         protected override bool ValidateControl(string ctrlName, string value)
         {
-            short result;
-
             switch (ctrlName)
             {
                 case "txtNorth":
@@ -106,12 +104,12 @@ namespace EamonDeluxe5Editor.UIManagers
                 case "txtDown":
                 case "txtLight":
                 case "txtNE":
-                    return short.TryParse(value, out result);
+                    return short.TryParse(value, out _);
 
                 case "txtNW":
                 case "txtSE":
                 case "txtSW":
-                    return (ParentForm.Adventure.NumDirections == 6 ? true : short.TryParse(value, out result));
+                    return (ParentForm.Adventure.NumDirections == 6 ? true : short.TryParse(value, out _));
 
                 case "txtRoomName":
                 case "txtRoomDescription":
