@@ -123,7 +123,7 @@ namespace EamonDeluxe5Editor
                         }
 
                         // validate that Artifact is a Door/Gate
-                        if (artifact.Type != 8)
+                        if (artifact.Type != ArtifactType.DoorGate)
                         {
                             _validationResults.Add(string.Format("Room #{0} has {1} specification to non-Door/Gate Artifact",
                                 room.Number,
@@ -226,7 +226,7 @@ namespace EamonDeluxe5Editor
                     return;
                 }
                 // validate actual container
-                if(containerArtifact.Type!=4)
+                if(containerArtifact.Type!=ArtifactType.Container)
                 {
                     _validationResults.Add(string.Format("Artifact #{0} contained in non-container type Artifact #{1}", artifact.Number, containerArtifactNumber));
                     return;
@@ -250,14 +250,14 @@ namespace EamonDeluxe5Editor
         {
             // validate data by type of artifact
             // validate artifact type
-            if (artifact.Type < 0 || artifact.Type > 16)
+            if (artifact.Type < ArtifactType.Gold || artifact.Type > ArtifactType.User3)
             {
                 _validationResults.Add(string.Format("Artifact #{0} is unknown type {1}", artifact.Number, artifact.Type));
             }
 
             // Types without a case in the mapping stay 0, and no kind-specific checks run for
             // them.
-            var type = 0;
+            var kind = 0;
             switch (artifact.Type)
             {
                 /*  0 Plain Artifact
@@ -271,46 +271,46 @@ namespace EamonDeluxe5Editor
                     8 Armor
                     9 Disguised Monster
                     10 Dead Body*/
-                case 0:
-                case 1:
-                    type = 0;
+                case ArtifactType.Gold:
+                case ArtifactType.Treasure:
+                    kind = 0;
                     break;
-                case 2:
-                case 3:
-                    type = 1;
+                case ArtifactType.Weapon:
+                case ArtifactType.MagicWeapon:
+                    kind = 1;
                     break;
-                case 4:
-                    type = 2;
+                case ArtifactType.Container:
+                    kind = 2;
                     break;
-                case 5:
-                    type = 3;
+                case ArtifactType.Lightable:
+                    kind = 3;
                     break;
-                case 6:
-                case 9:
-                    type = 4;
+                case ArtifactType.Drinkable:
+                case ArtifactType.Edible:
+                    kind = 4;
                     break;
-                case 7:
-                    type = 5;
+                case ArtifactType.Readable:
+                    kind = 5;
                     break;
-                case 8:
-                    type = 6;
+                case ArtifactType.DoorGate:
+                    kind = 6;
                     break;
-                case 10:
-                    type = 7;
+                case ArtifactType.BoundMonster:
+                    kind = 7;
                     break;
-                case 11:
-                    type = 8;
+                case ArtifactType.Wearable:
+                    kind = 8;
                     break;
-                case 12:
-                    type = 9;
+                case ArtifactType.DisguisedMonster:
+                    kind = 9;
                     break;
-                case 13:   
-                    type = 10;
+                case ArtifactType.DeadBody:   
+                    kind = 10;
                     break;
             }
 
             // The case numbers below are the mapped kind, not the raw Type.
-            switch (type)
+            switch (kind)
             {
                 case 1:
                     // weapon
@@ -381,7 +381,7 @@ namespace EamonDeluxe5Editor
                     }
                     var weight = artifact.Data[2];
                     // Doors and gates must hold exactly -999 in Data[2].
-                    if (weight != -999)
+                    if (weight != ArtifactWeight.YouCantGetThat)
                     {
                         _validationResults.Add(string.Format("Artifact #{0} (door/gate) has weight value other than -999", artifact.Number));
                     }
@@ -493,7 +493,7 @@ namespace EamonDeluxe5Editor
             foreach (var artifact in _adventure.Artifacts)
             {
                 // Any artifact with raw Type 5 is enough to count as a light source.
-                if (artifact.Type == 5) return;
+                if (artifact.Type == ArtifactType.Lightable) return;
             }
 
             _validationResults.Add("Adventure has dark Rooms but no light source Artifacts");

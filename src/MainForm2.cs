@@ -536,7 +536,7 @@ namespace EamonDeluxe5Editor
             // 79 matches the MaxLength of the name boxes. A room whose name plus directions would
             // exceed it keeps its old name, yet it is still refreshed and the form is still marked
             // dirty.
-            if ((room.Name + dirList).Length <= 79)
+            if ((room.Name + dirList).Length <= Room.MAX_NAME_LENGTH)
             {
                room.Name += dirList;
             }

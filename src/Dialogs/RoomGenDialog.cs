@@ -133,7 +133,7 @@ namespace EamonDeluxe5Editor.Dialogs
 				}
 				
 				// Names are capped at 79 characters; the check runs after macro expansion.
-				if (room.Name.Length > 79) {
+				if (room.Name.Length > Room.MAX_NAME_LENGTH) {
 					msg = string.Format("Room name maximum length exceeded:\n\n{0}", room.Name);
 
 					MessageBox.Show(msg, "Error", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);

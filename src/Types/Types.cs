@@ -88,20 +88,20 @@ namespace EamonDeluxe5Editor.Types {
         /// </summary>
         public static string GetTypeDescription(short type) {
             switch (type) {
-                case 0: return "Gold";
-                case 1: return "Treasure";
-                case 2: return "Weapon";
-                case 3: return "Magic Weapon";
-                case 4: return "Container";
-                case 5: return "Lightable";
-                case 6: return "Drinkable";
-                case 7: return "Readable";
-                case 8: return "Door/Gate";
-                case 9: return "Edible";
-                case 10: return "Bound Monster";
-                case 11: return "Wearable";
-                case 12: return "Disguised Monster";
-                case 13: return "Dead body";
+                case ArtifactType.Gold: return "Gold";
+                case ArtifactType.Treasure: return "Treasure";
+                case ArtifactType.Weapon: return "Weapon";
+                case ArtifactType.MagicWeapon: return "Magic Weapon";
+                case ArtifactType.Container: return "Container";
+                case ArtifactType.Lightable: return "Lightable";
+                case ArtifactType.Drinkable: return "Drinkable";
+                case ArtifactType.Readable: return "Readable";
+                case ArtifactType.DoorGate: return "Door/Gate";
+                case ArtifactType.Edible: return "Edible";
+                case ArtifactType.BoundMonster: return "Bound Monster";
+                case ArtifactType.Wearable: return "Wearable";
+                case ArtifactType.DisguisedMonster: return "Disguised Monster";
+                case ArtifactType.DeadBody: return "Dead body";
             }
             return "Undefined";
         }

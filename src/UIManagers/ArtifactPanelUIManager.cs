@@ -155,73 +155,73 @@ namespace EamonDeluxe5Editor.UIManagers
 
             switch (((ComboBox)Panel.Controls["cboType"]).SelectedIndex)
             {
-                case 0:
-                case 1:
-                case 14:
-                case 15:
-                case 16:
+                case ArtifactType.Gold:
+                case ArtifactType.Treasure:
+                case ArtifactType.User1:
+                case ArtifactType.User2:
+                case ArtifactType.User3:
                     lblUser1.Text = "User 5:";
                     lblUser2.Text = "User 6:";
                     lblUser3.Text = "User 7:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 2:
-                case 3:
+                case ArtifactType.Weapon:
+                case ArtifactType.MagicWeapon:
                     lblUser1.Text = "Odds:";
                     lblUser2.Text = "Type:";
                     lblUser3.Text = "Dice:";
                     lblUser4.Text = "Sides:";
                     break;
-                case 4:
+                case ArtifactType.Container:
                     lblUser1.Text = "Key #:";
                     lblUser2.Text = "Open:";
                     lblUser3.Text = "# Items:";
                     lblUser4.Text = "Capacity:";
                     break;
-                case 5:
+                case ArtifactType.Lightable:
                     lblUser1.Text = "Counter:";
                     lblUser2.Text = "User 6:";
                     lblUser3.Text = "User 7:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 6:
-                case 9:
+                case ArtifactType.Drinkable:
+                case ArtifactType.Edible:
                     lblUser1.Text = "Heal:";
                     lblUser2.Text = "Num:";
                     lblUser3.Text = "Open:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 7:
+                case ArtifactType.Readable:
                     lblUser1.Text = "1st Effect:";
                     lblUser2.Text = "# Effects:";
                     lblUser3.Text = "Open:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 8:
+                case ArtifactType.DoorGate:
                     lblUser1.Text = "Room:";
                     lblUser2.Text = "Key #:";
                     lblUser3.Text = "Open:";
                     lblUser4.Text = "Hidden:";
                     break;
-                case 10:
+                case ArtifactType.BoundMonster:
                     lblUser1.Text = "Monster #:";
                     lblUser2.Text = "Key #:";
                     lblUser3.Text = "Guard #:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 11:
+                case ArtifactType.Wearable:
                     lblUser1.Text = "Armor Class:";
                     lblUser2.Text = "Armor Type:";
                     lblUser3.Text = "User 7:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 12:
+                case ArtifactType.DisguisedMonster:
                     lblUser1.Text = "Monster #:";
                     lblUser2.Text = "1st Effect:";
                     lblUser3.Text = "# Effects:";
                     lblUser4.Text = "User 8:";
                     break;
-                case 13:
+                case ArtifactType.DeadBody:
                     lblUser1.Text = "Takeable:";
                     lblUser2.Text = "User 6:";
                     lblUser3.Text = "User 7:";

@@ -41,7 +41,7 @@ namespace EamonDeluxe5Editor.UIManagers
                 a.Name = selTxt.Trim();
                 a.Description = "TODO";
                 a.Type = ArtifactType.User3;
-                a.Weight = -999;
+                a.Weight = ArtifactWeight.YouCantGetThat;
                 // The room is encoded as its number plus 2000, so room 15 gives 2015. The short
                 // cast wraps without an error if the sum exceeds 32767. _room is the room from the
                 // last BeginEdit.
